@@ -127,11 +127,10 @@ namespace PowerPointCtrl.Stubs
             {
                 if (operation == "registerService")
                 {
-                    Dictionary<String, String> entry = new Dictionary<String, String>(parameters);
                     // The one- and two-argument forms name the service URL just "url".
-                    if (entry.ContainsKey("url"))
-                        entry["serviceUrl"] = entry["url"];
-                    Add(entry);
+                    if (parameters.ContainsKey("url"))
+                        parameters["serviceUrl"] = parameters["url"];
+                    Add(parameters);
                     return "boolean true";
                 }
                 if (operation == "getService")
