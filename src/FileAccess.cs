@@ -23,12 +23,12 @@ namespace PowerPointCtrl
 
         public bool WriteLineAndClose(String txt)
         {
-            StreamWriter file;
             try
             {
-                file = new StreamWriter(filepath);
-                file.WriteLine(txt);
-                file.Close();
+                using (StreamWriter file = new StreamWriter(filepath))
+                {
+                    file.WriteLine(txt);
+                }
                 return true;
             }
             catch (Exception e)
@@ -40,15 +40,15 @@ namespace PowerPointCtrl
 
         public String ReadLineAndClose()
         {
-            StreamReader file;
             String content;
             try
             {
-                file = new StreamReader(filepath);
-                // Only the first line is read. An error is shown and null returned, so callers
-                // must check for null.
-                content = file.ReadLine();
-                file.Close();
+                using (StreamReader file = new StreamReader(filepath))
+                {
+                    // Only the first line is read. An error is shown and null returned, so callers
+                    // must check for null.
+                    content = file.ReadLine();
+                }
                 return content;
             }
             catch (Exception e)

@@ -49,9 +49,9 @@ namespace PowerPointCtrl
                 String[] serviceEntries = services.Split(' ');
 
                 // Get just the service URLs
-                String[] serviceUrls = new String[serviceEntries.Length/2];
+                String[] serviceUrls = new String[(serviceEntries.Length + 1)/2];
                 // Entries alternate a URL and a second field; only even indexes are kept. Example:
-                // "u1 a u2 b" gives four entries and {"u1", "u2"}.
+                // "u1 a u2 b" gives four entries and {"u1", "u2"}; a lone last URL is kept too.
                 for (int i = 0; i < serviceEntries.Length; i += 2)
                     serviceUrls[i/2] = serviceEntries[i];
                 
@@ -79,7 +79,15 @@ namespace PowerPointCtrl
                 // Each list item is a service URL string, so the proxy follows the current
                 // selection.
                 slideShowService.Url = (String)deviceList.SelectedItem;
-                slideShowService.startSlideshow();
+                try
+                {
+                    slideShowService.startSlideshow();
+                }
+                catch (Exception ex)
+                {
+                    // An unreachable service or a SOAP fault is shown; the window stays.
+                    MessageBox.Show("Could not start the slideshow: " + ex.Message);
+                }
             }
         }
 
@@ -88,7 +96,14 @@ namespace PowerPointCtrl
             if (deviceList.SelectedItem != null)
             {
                 slideShowService.Url = (String)deviceList.SelectedItem;
-                slideShowService.nextSlide();
+                try
+                {
+                    slideShowService.nextSlide();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Could not go to the next slide: " + ex.Message);
+                }
             }
         }
 
@@ -97,7 +112,14 @@ namespace PowerPointCtrl
             if (deviceList.SelectedItem != null)
             {
                 slideShowService.Url = (String)deviceList.SelectedItem;
-                slideShowService.previousSlide();
+                try
+                {
+                    slideShowService.previousSlide();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Could not go to the previous slide: " + ex.Message);
+                }
             }
         }
     }

@@ -124,6 +124,33 @@ namespace PowerPointCtrl.Tests
         }
 
         [Fact]
+        public void CommandToUnreachableServiceIsShownAndFormStays()
+        {
+            using (Form1 form = NewForm("http://localhost:1/unused\n"))
+            {
+                DeviceList(form).DataSource = new String[] { SlideshowUrl(FreePorts(1)[0]) };
+                // The error box is modal: a timer running inside its loop closes it.
+                int boxes = 0;
+                Timer closer = new Timer { Interval = 200 };
+                closer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms.Cast<Form>().ToArray())
+                        if (open != form)
+                        {
+                            boxes++;
+                            open.Close();
+                        }
+                };
+                closer.Start();
+                foreach (String button in new String[] { "startButton", "nextButton", "previousButton" })
+                    Click(form, button);
+                closer.Dispose();
+                Assert.Equal(3, boxes);
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
         public void SearchWithNoServicesGivesEmptyList()
         {
             int[] ports = FreePorts(1);
