@@ -40,16 +40,14 @@ namespace PowerPointCtrl
 
         public String ReadLineAndClose()
         {
-            String content;
             try
             {
                 using (StreamReader file = new StreamReader(filepath))
                 {
                     // Only the first line is read. An error is shown and null returned, so callers
                     // must check for null.
-                    content = file.ReadLine();
+                    return file.ReadLine();
                 }
-                return content;
             }
             catch (Exception e)
             {
