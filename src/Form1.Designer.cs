@@ -11,7 +11,7 @@ namespace PowerPointCtrl {
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose( bool disposing )
         {
-            if( ( disposing ==true) &&  (components != null) )
+            if (disposing && (components != null))
             {
                 components.Dispose();
             }
